@@ -1,7 +1,7 @@
 using System;
 
-using Dalrazo.Core.Filtros;
-using Dalrazo.Core.Jsons;
+using Dalrazo.Filtros;
+using Dalrazo.Jsons;
 
 namespace Dalrazo.Api.Integraciones.Abstracciones.CasosDeUso.OfertasCompra;
 
