@@ -41,3 +41,194 @@ create table if not exists codificaciones (
     n_digitos     integer,
     automatico_sn varchar
 );
+
+create table if not exists tipos_of (
+    empgrupo_cod varchar not null,
+    emp_cod      varchar not null,
+    cod          varchar not null,
+    descrip      varchar,
+    primary key (empgrupo_cod, emp_cod, cod)
+);
+
+create table if not exists ofs (
+    empgrupo_cod varchar not null,
+    emp_cod      varchar not null,
+    gpoftip_cod  varchar not null,
+    n_orden      integer not null,
+    hist_sn      varchar,
+    descrip      varchar,
+    c_afabric    numeric,
+    gaart_cod    varchar,
+    ggestado_cod varchar,
+    ggclipr_cod  integer,
+    f_topefin    timestamp,
+    primary key (empgrupo_cod, emp_cod, gpoftip_cod, n_orden)
+);
+
+create table if not exists ofs_fases (
+    empgrupo_cod   varchar not null,
+    emp_cod        varchar not null,
+    gpoftip_cod    varchar not null,
+    n_orden        integer not null,
+    n_fase         integer not null,
+    asubcontr_sn   varchar,
+    descrip        varchar,
+    t_preparmaq    numeric,
+    t_maquina      numeric,
+    obser          varchar,
+    f_prevcomi     timestamp,
+    f_prevfin      timestamp,
+    estado         varchar,
+    gpsecc_cod     varchar,
+    gpmaqgrupo_cod varchar,
+    gpmaq_cod      varchar,
+    gpoperac_cod   integer,
+    hist_sn        varchar,
+    fase_asoc      integer,
+    tip_vcap       varchar,
+    ggestado_cod   varchar,
+    gptrabtip_cod  varchar,
+    f_realfin      timestamp,
+    planif_sn      varchar,
+    tip_vc         varchar,
+    ggclipr_cod    integer,
+    gpoper_cod     varchar,
+    ccnok_tip_vci  varchar,
+    ccnok_n_nok    integer,
+    c_recursos     integer,
+    f_entrega      timestamp,
+    lanzam_prior   varchar,
+    progcnc        varchar,
+    ggestcampa_cod varchar,
+    gaart_apl      varchar,
+    n_fase_apl     integer,
+    t_maquina_rev  numeric,
+    primary key (empgrupo_cod, emp_cod, gpoftip_cod, n_orden, n_fase)
+);
+
+create table if not exists operarios (
+    empgrupo_cod   varchar not null,
+    emp_cod        varchar not null,
+    cod            varchar not null,
+    nombre         varchar,
+    gpsecc_cod     varchar,
+    gpcateg_cod    varchar,
+    gpcalentip_cod varchar,
+    gpmaqgrupo_cod varchar,
+    gpmaq_cod      varchar,
+    primary key (empgrupo_cod, emp_cod, cod)
+);
+
+create table if not exists bonos_trabajo (
+    empgrupo_cod   varchar not null,
+    emp_cod        varchar not null,
+    gpoper_cod     varchar not null,
+    fecha          timestamp not null,
+    n_sec          integer not null,
+    horacomi       timestamp,
+    horafin        timestamp,
+    horas          numeric,
+    c_uni1ok       numeric,
+    c_uni2ok       numeric,
+    gphoratip_cod  varchar,
+    gptrabtip_cod  varchar,
+    gpoftip_cod    varchar,
+    n_orden        integer,
+    n_fase         integer,
+    gpsecc_cod     varchar,
+    gpmaq_cod      varchar,
+    gpmaqgrupo_cod varchar,
+    obser          varchar,
+    primary key (empgrupo_cod, emp_cod, gpoper_cod, fecha, n_sec)
+);
+
+create table if not exists hojas_ruta (
+    empgrupo_cod  varchar not null,
+    gaart_cod     varchar not null,
+    f_revision    timestamp not null,
+    revision_cod  varchar,
+    obser         varchar,
+    c_basestru    numeric not null,
+    gaunitip_base varchar,
+    primary key (empgrupo_cod, gaart_cod, f_revision)
+);
+
+create table if not exists hojas_ruta_fases (
+    empgrupo_cod   varchar not null,
+    gaart_cod      varchar not null,
+    fase           integer not null,
+    ruta           integer not null,
+    f_revision     timestamp not null,
+    asubcontr_sn   varchar,
+    descrip        varchar,
+    t_preparmaq    numeric,
+    t_maquina      numeric not null,
+    t_transporte   numeric,
+    codagrup       varchar,
+    prodminexig    numeric,
+    prodopt        numeric,
+    progcnc        varchar,
+    c_pormolde     numeric,
+    f_caducidad    timestamp,
+    emp_cod        varchar,
+    gpsecc_cod     varchar,
+    gpmaqgrupo_cod varchar,
+    gpoperac_cod   integer,
+    gaclatip_cod   varchar,
+    gaclasif_cod   varchar,
+    c_desde        numeric,
+    fase_asoc      integer,
+    obser          varchar,
+    tip_vcap       varchar,
+    ggestado_cod   varchar,
+    gptrabtip_cod  varchar,
+    pr_ultsubc     numeric,
+    gpmaq_cod      varchar,
+    tip_vc         varchar,
+    ggclipr_cod    integer,
+    c_recursos     integer,
+    primary key (empgrupo_cod, gaart_cod, f_revision, ruta, fase)
+);
+
+create table if not exists hojas_ruta_clasificaciones (
+    empgrupo_cod varchar not null,
+    gaart_cod    varchar not null,
+    f_revision   timestamp not null,
+    ruta         integer not null,
+    fase         integer not null,
+    clatip_cod   varchar not null,
+    cod          varchar,
+    descrip      varchar,
+    f_baja       timestamp,
+    obser        varchar,
+    primary key (empgrupo_cod, gaart_cod, f_revision, ruta, fase, clatip_cod)
+);
+
+create table if not exists secciones (
+    empgrupo_cod varchar not null,
+    emp_cod      varchar not null,
+    cod          varchar not null,
+    descrip      varchar,
+    primary key (empgrupo_cod, emp_cod, cod)
+);
+
+create table if not exists grupos_maquinas (
+    empgrupo_cod   varchar not null,
+    emp_cod        varchar not null,
+    gpsecc_cod     varchar not null,
+    cod            varchar not null,
+    descrip        varchar,
+    gpcalentip_cod varchar,
+    gpcostotip_cod varchar,
+    primary key (empgrupo_cod, emp_cod, gpsecc_cod, cod)
+);
+
+create table if not exists maquinas (
+    empgrupo_cod   varchar not null,
+    emp_cod        varchar not null,
+    gpsecc_cod     varchar not null,
+    gpmaqgrupo_cod varchar not null,
+    cod            varchar not null,
+    descrip        varchar,
+    primary key (empgrupo_cod, emp_cod, gpsecc_cod, gpmaqgrupo_cod, cod)
+);

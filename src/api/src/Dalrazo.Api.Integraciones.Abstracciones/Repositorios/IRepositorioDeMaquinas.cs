@@ -82,10 +82,10 @@ public interface IRepositorioDeMaquinas
     /// <summary>
     /// Máquina
     /// </summary>
-    /// <param name="Emp_cod">Código</param>
+    /// <param name="Cod">Código</param>
     /// <param name="Descrip">Descripción</param>
     public record Maquina(
-        string Emp_cod
+        string Cod
       , string Descrip
     );
 }
