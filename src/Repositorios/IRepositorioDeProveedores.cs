@@ -14,4 +14,6 @@ public interface IRepositorioDeProveedores
     IEnumerable<Clasificacion> DameListaClasificaciones(string p_empgrupo_cod, int p_ggclipr_cod, Condicion p_condicion, Ordenacion p_orden, int p_pagina, int p_elementos);
     IEnumerable<Contacto> DameListaContactos(string p_empgrupo_cod, int p_ggclipr_cod, Condicion p_condicion, Ordenacion p_orden, int p_pagina, int p_elementos);
     Contacto? DameContacto(string p_empgrupo_cod, int p_ggclipr_cod, string p_contactip_cod, string p_nombre);
+    void CreaProveedor(string p_empgrupo_cod, Proveedor p_proveedor);
+    void ModificaProveedor(string p_empgrupo_cod, int p_ggclipr_cod, Proveedor p_proveedor);
 }

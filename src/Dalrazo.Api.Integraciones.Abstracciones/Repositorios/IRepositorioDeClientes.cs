@@ -116,4 +116,12 @@ public interface IRepositorioDeClientes
 		);
 
 	Contacto DameContacto(string p_empgrupo_cod, int p_ggclipr_cod, string p_contactip_cod, string p_nombre);
+
+	void ModificaCliente(string p_empgrupo_cod, int p_ggclipr_cod, Cliente p_cliente);
+
+	void CreaContacto(string p_empgrupo_cod, int p_ggclipr_cod, Contacto p_contacto);
+
+	void ModificaContacto(string p_empgrupo_cod, int p_ggclipr_cod, string p_contactip_cod, string p_nombre, Contacto p_contacto);
+
+	void EliminaContacto(string p_empgrupo_cod, int p_ggclipr_cod, string p_contactip_cod, string p_nombre);
 }
