@@ -30,6 +30,11 @@ namespace Dalrazo.Api.Integraciones.Abstracciones.Repositorios
             int p_elementos
         );
 
+        public OfertaVenta Crea(
+            string p_empgrupo_cod,
+            string p_emp_cod
+        );
+
         public record OfertaVenta(
             string Emp_cod,
             string Ggofetip_cod,
@@ -113,6 +118,15 @@ namespace Dalrazo.Api.Integraciones.Abstracciones.Repositorios
             string p_emp_cod,
             string p_ggofetip_cod,
             int p_n_ofe
+            );
+
+        public void ModificaRevision(
+            string p_empgrupo_cod,
+            string p_emp_cod,
+            string p_ggofetip_cod,
+            int p_n_ofe,
+            int p_n_revision,
+            Revision p_registro
             );
 
         public record Revision(
@@ -203,6 +217,24 @@ namespace Dalrazo.Api.Integraciones.Abstracciones.Repositorios
             int p_elementos
         );
 
+        public Capitulo CreaCapitulo(
+            string p_empgrupo_cod,
+            string p_emp_cod,
+            string p_ggofetip_cod,
+            int p_n_ofe,
+            int p_n_revision
+            );
+
+        public void ModificaCapitulo(
+            string p_empgrupo_cod,
+            string p_emp_cod,
+            string p_ggofetip_cod,
+            int p_n_ofe,
+            int p_n_revision,
+            int p_capitulo,
+            Capitulo p_registro
+            );
+
         public record Capitulo(
             string Ggofetip_cod,
             int N_ofe,
@@ -248,6 +280,26 @@ namespace Dalrazo.Api.Integraciones.Abstracciones.Repositorios
             int p_pagina,
             int p_elementos
         );
+
+        public Linea CreaLinea(
+            string p_empgrupo_cod,
+            string p_emp_cod,
+            string p_ggofetip_cod,
+            int p_n_ofe,
+            int p_n_revision,
+            int p_capitulo
+            );
+
+        public void ModificaLinea(
+            string p_empgrupo_cod,
+            string p_emp_cod,
+            string p_ggofetip_cod,
+            int p_n_ofe,
+            int p_n_revision,
+            int p_capitulo,
+            int p_n_lin,
+            Linea p_registro
+            );
 
         public record Linea(
             string Gatariftip_cod,
