@@ -26,6 +26,9 @@ public interface IRepositorioDeArticulos
 
      Codificaciones DameFichaCodificacion(string p_empgrupo_cod , string p_gaart_cod , string p_gacodtip_cod    );
 
+
+    decimal? DamePrecioCliente(string p_empgrupo_cod, string p_emp_cod, string p_gaart_cod, int p_ggclipr_cod, DateTime p_fecha, decimal p_cantidad);
+
     public record Articulo (
     string Cod,
     string Descrip,

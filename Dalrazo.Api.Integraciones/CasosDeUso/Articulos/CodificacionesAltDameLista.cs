@@ -1,0 +1,25 @@
+using Dalrazo.Api.Integraciones.Abstracciones.CasosDeUso.Articulos;
+using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
+using Dalrazo.Filtros;
+
+namespace Dalrazo.Api.Integraciones.CasosDeUso.Articulos;
+
+/// <summary>
+/// Lista de las codificaciones alternativas de un artículo.
+/// </summary>
+public class CodificacionesAltDameLista : ICodificacionesAltDameLista
+{
+    private readonly IRepositorioDeArticulos m_repositorio;
+
+    public CodificacionesAltDameLista(IRepositorioDeArticulos p_repositorio)
+    {
+        m_repositorio = p_repositorio;
+    }
+
+    public ICodificacionesAltDameLista.CodiAlternativa[] Ejecuta(string p_empgrupo_cod, string p_gaart_cod, Condicion? p_filtros, Ordenacion? p_orden, int? p_pagina, int? p_elementos)
+    {
+        return m_repositorio.DameListaCodificaciones(p_empgrupo_cod, p_gaart_cod, p_filtros!, p_orden!, p_pagina ?? 1, p_elementos ?? int.MaxValue)
+            .Select(r => new ICodificacionesAltDameLista.CodiAlternativa(r.gacodtip_cod, r.cod, r.gaunitip_pr))
+            .ToArray();
+    }
+}
