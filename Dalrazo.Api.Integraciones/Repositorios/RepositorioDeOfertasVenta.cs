@@ -19,10 +19,17 @@ public class RepositorioDeOfertasVenta : IRepositorioDeOfertasVenta
     private readonly string m_lineas;
     private readonly string m_tipos;
 
-    public RepositorioDeOfertasVenta(NpgsqlDataSource p_fuente)
+    public RepositorioDeOfertasVenta(NpgsqlDataSource p_fuente) : this(p_fuente, "ofertas_venta")
+    {
+    }
+
+    /// <summary>
+    /// El mismo repositorio sobre las tablas cuyo nombre empieza por p_ofertas.
+    /// </summary>
+    protected RepositorioDeOfertasVenta(NpgsqlDataSource p_fuente, string p_ofertas)
     {
         m_fuente = p_fuente;
-        m_ofertas = "ofertas_venta";
+        m_ofertas = p_ofertas;
         m_revisiones = m_ofertas + "_revisiones";
         m_capitulos = m_ofertas + "_capitulos";
         m_lineas = m_ofertas + "_lineas";
