@@ -7,7 +7,8 @@ var l_constructor = WebApplication.CreateBuilder(args);
 
 l_constructor.Services.AddSingleton(_ => NpgsqlDataSource.Create(l_constructor.Configuration.GetConnectionString("Dalrazo")!));
 foreach (var l_clase in typeof(Program).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract))
-    foreach (var l_interfaz in l_clase.GetInterfaces().Except(l_clase.BaseType!.GetInterfaces()).Where(i => i.Namespace!.StartsWith("Dalrazo.Api.Integraciones.Abstracciones")))
+    foreach (var l_interfaz in l_clase.GetInterfaces().Except(l_clase.BaseType!.GetInterfaces())
+                 .Where(i => i.Namespace!.StartsWith("Dalrazo.Api.Integraciones.Abstracciones")))
         l_constructor.Services.AddScoped(l_interfaz, l_clase);
 
 l_constructor.Services
