@@ -20,7 +20,7 @@ public interface IRepositorioDeFacturasVenta
     LineaFacturaVenta DameLinea(string p_empgrupo_cod, string p_emp_cod, string p_factutipo_cod,
         int p_n_factura, string p_ggalbtip_cod, int p_n_albaran, int p_n_lin);
     IEnumerable<LineaFacturaVenta> DameListaLineas(string p_empgrupo_cod, string p_emp_cod, string p_factutipo_cod,
-        int p_ggalbtip_cod, Condicion p_condicion, Ordenacion p_orden, int p_pagina, int p_elementos);
+        int p_n_factura, Condicion p_condicion, Ordenacion p_orden, int p_pagina, int p_elementos);
 
     public record FacturaVenta(
         string Factutipo_cod,
