@@ -25,6 +25,10 @@ public static class EscrituraDeRegistros
     public static void Actualiza<T>(this NpgsqlDataSource p_fuente, string p_tabla, T p_registro, object p_claves)
     {
         var l_parametros = Parametros(p_registro, p_claves, out var l_columnas, out var l_claves);
+        var l_clave_cambiada = l_claves.Intersect(l_columnas)
+            .FirstOrDefault(c => l_parametros.Get<object?>(c)?.ToString() != l_parametros.Get<object?>("k_" + c)?.ToString());
+        if (l_clave_cambiada != null)
+            throw new ArgumentException($"El campo {l_clave_cambiada} es clave del elemento y no se puede modificar");
         Ejecuta(p_fuente, $"update {p_tabla} set {string.Join(", ", l_columnas.Select(c => $"{c} = @{c}"))} " +
                           $"where {string.Join(" and ", l_claves.Select(c => $"{c} = @k_{c}"))}", l_parametros);
     }

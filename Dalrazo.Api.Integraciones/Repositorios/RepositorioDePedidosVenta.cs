@@ -166,7 +166,7 @@ public class RepositorioDePedidosVenta : IRepositorioDePedidosVenta
                 "i_netoemp, i_netoext, i_impu, i_comi, i_portes, i_financ, cfcta_cod, tip_vc_opc, ggpedtip_opc, ggpedlin_n_ped, ggpedlin_n_lin, " +
                 "hist_sn, cfivatip_cod, cfivazon_cod, gatariftip_cod, ggestcampa_cod) " +
                 "select @empgrupo_cod, @emp_cod, @ggalbtip_cod, @n_albaran, @n_lin_alb, empgrupo_opc, emp_opc, gaart_cod, descrip, " +
-                "@gaalmnom_cod, @c_uni1, @gaunitip_uni1, @c_uni2, @gaunitip_uni2, c_unipr, gaunitip_pr, pr_precio, i_costmedio, " +
+                "@gaalmnom_cod, @c_uni1, @gaunitip_uni1, @c_uni2, @gaunitip_uni2, c_unipr * @c_uni1 / nullif(c_uni1, 0), gaunitip_pr, pr_precio, i_costmedio, " +
                 "round(i_brutoemp * f, 2), round(coalesce(i_dtorecgrl, 0) * f, 2), round(i_netoemp * f, 2), round(i_netoext * f, 2), " +
                 "round(coalesce(i_impu, 0) * f, 2), round(coalesce(i_comi, 0) * f, 2), round(coalesce(i_portes, 0) * f, 2), " +
                 "round(coalesce(i_financ, 0) * f, 2), cfcta_cod, tip_vc_opc, ggpedtip_cod, n_pedido, n_lin, " +

@@ -117,4 +117,15 @@ public class OfertasVentaTests
         await m_entorno.Pide(HttpMethod.Patch, "/O6G7/E1/ofertas-venta/OV/1/revisiones/1/capitulos/1/lineas/1", HttpStatusCode.BadRequest,
             new[] { new { op = "replace", path = "/color", value = "rojo" } });
     }
+
+    [Fact]
+    public async Task UnaModificacionDeUnCampoClaveEs400YNoMueveLaRevision()
+    {
+        m_entorno.Ejecuta(c_revision + ", atte) values ('O6G8', 'E1', 'OV', 1, 1, '2024-05-02', 0, 0, 1, 1, 'Luis')");
+
+        await m_entorno.Pide(HttpMethod.Patch, "/O6G8/E1/ofertas-venta/OV/1/revisiones/1", HttpStatusCode.BadRequest,
+            new object[] { new { op = "replace", path = "/atte", value = "Eva" }, new { op = "replace", path = "/n_revision", value = 5 } });
+
+        Assert.Equal("Luis", (string)(await m_entorno.Dame("/O6G8/E1/ofertas-venta/OV/1/revisiones/1"))["atte"]!);
+    }
 }
