@@ -1,3 +1,4 @@
+using System.Transactions;
 using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 using Dalrazo.Filtros;
 using Dapper;
@@ -34,12 +35,14 @@ public class RepositorioDeClientes : IRepositorioDeClientes
         string p_rsoccondi_def, string p_rsocdir_env, string p_rsocdir_pag, string p_web, decimal? p_riesgocon, DateTime? p_f_alta,
         DateTime? p_f_baja, DateTime? p_f_ult_ope, string p_ggmenvio_cod, string p_ggestado_cod, int? p_gvagente_cod, string p_rsocdir_cor)
     {
+        using var l_ambito = new TransactionScope();
         int l_cod;
         using (var l_conexion = m_fuente.OpenConnection())
-            l_cod = l_conexion.ExecuteScalar<int>("select coalesce(max(cod), 0) + 1 from clientes where empgrupo_cod = @p_empgrupo_cod", new { p_empgrupo_cod });
+            l_cod = l_conexion.ExecuteScalar<int>("lock table clientes in share row exclusive mode; select coalesce(max(cod), 0) + 1 from clientes where empgrupo_cod = @p_empgrupo_cod", new { p_empgrupo_cod });
         var l_cliente = new Cliente(l_cod, p_nombre, p_rsocial_cod, p_rsocdir_fac, p_rsocial_condi, p_rsoccondi_def, p_rsocdir_env, p_rsocdir_pag,
             p_web, p_riesgocon, p_f_alta, p_f_baja, p_f_ult_ope, p_ggmenvio_cod, p_ggestado_cod, p_gvagente_cod, p_rsocdir_cor);
         m_fuente.Inserta("clientes", l_cliente, new { empgrupo_cod = p_empgrupo_cod });
+        l_ambito.Complete();
         return l_cliente;
     }
 

@@ -112,12 +112,15 @@ public class RepositorioDeOfertasVenta : IRepositorioDeOfertasVenta
     public Capitulo CreaCapitulo(string p_empgrupo_cod, string p_emp_cod, string p_ggofetip_cod, int p_n_ofe, int p_n_revision)
     {
         using var l_conexion = m_fuente.OpenConnection();
+        using var l_transaccion = l_conexion.BeginTransaction();
+        l_conexion.Execute($"lock table {m_capitulos} in share row exclusive mode", transaction: l_transaccion);
         var l_orden = l_conexion.ExecuteScalar<int>(
             $"insert into {m_capitulos} (empgrupo_cod, emp_cod, ggofetip_cod, n_ofe, n_revision, orden) " +
             $"select @empgrupo_cod, @emp_cod, @ggofetip_cod, @n_ofe, @n_revision, coalesce(max(orden), 0) + 1 from {m_capitulos} " +
             "where empgrupo_cod = @empgrupo_cod and emp_cod = @emp_cod and ggofetip_cod = @ggofetip_cod and n_ofe = @n_ofe and n_revision = @n_revision " +
             "returning orden",
-            new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_ggofetip_cod, n_ofe = p_n_ofe, n_revision = p_n_revision });
+            new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_ggofetip_cod, n_ofe = p_n_ofe, n_revision = p_n_revision }, l_transaccion);
+        l_transaccion.Commit();
         return DameCapitulo(p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, l_orden);
     }
 
@@ -148,13 +151,16 @@ public class RepositorioDeOfertasVenta : IRepositorioDeOfertasVenta
     public Linea CreaLinea(string p_empgrupo_cod, string p_emp_cod, string p_ggofetip_cod, int p_n_ofe, int p_n_revision, int p_capitulo)
     {
         using var l_conexion = m_fuente.OpenConnection();
+        using var l_transaccion = l_conexion.BeginTransaction();
+        l_conexion.Execute($"lock table {m_lineas} in share row exclusive mode", transaction: l_transaccion);
         var l_n_lin = l_conexion.ExecuteScalar<int>(
             $"insert into {m_lineas} (empgrupo_cod, emp_cod, ggofetip_cod, n_ofe, n_revision, ggofecapit_orden, n_lin, " +
             "c_uni1, c_uni2, pr_precio, i_netoext, i_netoemp, i_brutoemp, i_costmedio) " +
             $"select @empgrupo_cod, @emp_cod, @ggofetip_cod, @n_ofe, @n_revision, @ggofecapit_orden, coalesce(max(n_lin), 0) + 1, 0, 0, 0, 0, 0, 0, 0 from {m_lineas} " +
             "where empgrupo_cod = @empgrupo_cod and emp_cod = @emp_cod and ggofetip_cod = @ggofetip_cod and n_ofe = @n_ofe and n_revision = @n_revision " +
             "and ggofecapit_orden = @ggofecapit_orden returning n_lin",
-            new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_ggofetip_cod, n_ofe = p_n_ofe, n_revision = p_n_revision, ggofecapit_orden = p_capitulo });
+            new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_ggofetip_cod, n_ofe = p_n_ofe, n_revision = p_n_revision, ggofecapit_orden = p_capitulo }, l_transaccion);
+        l_transaccion.Commit();
         return DameLinea(p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, l_n_lin);
     }
 

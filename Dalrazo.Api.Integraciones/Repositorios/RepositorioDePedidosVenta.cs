@@ -77,6 +77,7 @@ public class RepositorioDePedidosVenta : IRepositorioDePedidosVenta
             i_linext = l_lineas.Sum(l => l.Bruto), importe_dto = l_lineas.Sum(l => l.Dto), importe_impu = l_lineas.Sum(l => l.Impu),
             i_pedext = l_lineas.Sum(l => l.Bruto - l.Dto + l.Impu)
         };
+        l_conexion.Execute("lock table pedidos_venta in share row exclusive mode", transaction: l_transaccion);
         var l_n_pedido = l_conexion.ExecuteScalar<int>(
             "insert into pedidos_venta (empgrupo_cod, emp_cod, ggpedtip_cod, n_pedido, ggclipr_cod, ggclipr_fac, gvagente_cod, f_ped, atte, su_ref_ped, " +
             "rsocdir_fac, rsocdir_env, rsocial_condi, rsoccondi_cod, portpag_sn, monedas_cod, i_paridad, cfivazon_def, ggestado_cod, ggmenvio_cod, " +
@@ -131,6 +132,7 @@ public class RepositorioDePedidosVenta : IRepositorioDePedidosVenta
     {
         using var l_conexion = m_fuente.OpenConnection();
         using var l_transaccion = l_conexion.BeginTransaction();
+        l_conexion.Execute("lock table albaranes_venta in share row exclusive mode", transaction: l_transaccion);
         var l_n_albaran = l_conexion.ExecuteScalar<int>(
             "insert into albaranes_venta (empgrupo_cod, emp_cod, ggalbtip_cod, n_albaran, empgrupo_opc, tip_vc_opc, ggclipr_cod, central_cod, f_albaran, " +
             "atte, su_ref_alb, rsocdirfac_cod, rsocial_condi, rsocdirenv_cod, rsoccondi_cod, rsocdomic_cod, rsocvacnom_cod, cif_fob, portpag_sn, " +

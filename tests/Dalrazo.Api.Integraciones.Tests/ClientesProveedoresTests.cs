@@ -164,4 +164,13 @@ public class ClientesProveedoresTests
 
         Assert.Equal(8, (int)l_creado!["cod"]!);
     }
+
+    [Fact]
+    public async Task ClientesCreadosALaVezTomanCodigosDistintos()
+    {
+        var l_creados = await Task.WhenAll(Enumerable.Range(0, 20)
+            .Select(_ => m_entorno.Pide(HttpMethod.Post, "/C4G10/clientes", HttpStatusCode.Created, NuevoCliente("A la vez"))));
+
+        Assert.Equal(Enumerable.Range(1, 20), l_creados.Select(c => (int)c!["cod"]!).Order());
+    }
 }

@@ -103,6 +103,19 @@ public class OfertasVentaTests
     }
 
     [Fact]
+    public async Task CapitulosYLineasCreadosALaVezTomanNumerosDistintos()
+    {
+        m_entorno.Ejecuta(c_revision + ") values ('O6G10', 'E1', 'OV', 1, 1, '2024-05-02', 0, 0, 1, 1)");
+        const string l_ruta = "/O6G10/E1/ofertas-venta/OV/1/revisiones/1/capitulos";
+
+        var l_capitulos = await Task.WhenAll(Enumerable.Range(0, 20).Select(_ => m_entorno.Pide(HttpMethod.Post, l_ruta, HttpStatusCode.Created)));
+        var l_lineas = await Task.WhenAll(Enumerable.Range(0, 20).Select(_ => m_entorno.Pide(HttpMethod.Post, l_ruta + "/1/lineas", HttpStatusCode.Created)));
+
+        Assert.Equal(Enumerable.Range(1, 20), l_capitulos.Select(c => (int)c!["orden"]!).Order());
+        Assert.Equal(Enumerable.Range(1, 20), l_lineas.Select(l => (int)l!["n_lin"]!).Order());
+    }
+
+    [Fact]
     public async Task UnCapituloDeUnaRevisionOUnaLineaDeUnCapituloQueNoExistenEs404()
     {
         await m_entorno.Pide(HttpMethod.Get, "/O6G6/E1/ofertas-venta/OV/1/revisiones/9/capitulos/1", HttpStatusCode.NotFound);
