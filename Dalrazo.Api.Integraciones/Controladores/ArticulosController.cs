@@ -30,7 +30,7 @@ public class ArticulosController : ControllerBase
         => p_caso.Ejecuta(p_empgrupo_cod, p_gaart_cod, filtros, orden, pagina, elementos);
 
     [HttpGet("{p_empgrupo_cod}/articulos/{p_gaart_cod}/codificaciones/{p_gacodtip_cod}")]
-    public ICoficacionDameFicha.CodiAlternativa DameFichaCodificacion(ICoficacionDameFicha p_caso, string p_empgrupo_cod, string p_gaart_cod, string p_gacodtip_cod)
+    public ICodificacionDameFicha.CodiAlternativa DameFichaCodificacion(ICodificacionDameFicha p_caso, string p_empgrupo_cod, string p_gaart_cod, string p_gacodtip_cod)
         => p_caso.Ejecuta(p_empgrupo_cod, p_gaart_cod, p_gacodtip_cod);
 
     [HttpGet("{p_empgrupo_cod}/articulos/{p_gaart_cod}/codificaciones-alternativas")]
@@ -39,7 +39,7 @@ public class ArticulosController : ControllerBase
         => p_caso.Ejecuta(p_empgrupo_cod, p_gaart_cod, filtros, orden, pagina, elementos);
 
     [HttpGet("{p_empgrupo_cod}/articulos/{p_gaart_cod}/codificaciones-alternativas/{p_gacodtip_cod}")]
-    public ICoficacionAltDameFicha.CodiAlternativa DameFichaCodificacionAlt(ICoficacionAltDameFicha p_caso, string p_empgrupo_cod, string p_gaart_cod, string p_gacodtip_cod)
+    public ICodificacionAltDameFicha.CodiAlternativa DameFichaCodificacionAlt(ICodificacionAltDameFicha p_caso, string p_empgrupo_cod, string p_gaart_cod, string p_gacodtip_cod)
         => p_caso.Ejecuta(p_empgrupo_cod, p_gaart_cod, p_gacodtip_cod);
 
     [HttpGet("{p_empgrupo_cod}/articulos/{p_gaart_cod}/almacenes/{p_gaalmnom_cod}/existencias")]

@@ -1,14 +1,14 @@
 using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 using Dalrazo.Filtros;
 using Npgsql;
-using static Dalrazo.Api.Integraciones.Abstracciones.Repositorios.IRepositorioDeCodificaicones;
+using static Dalrazo.Api.Integraciones.Abstracciones.Repositorios.IRepositorioDeCodificaciones;
 
 namespace Dalrazo.Api.Integraciones.Repositorios;
 
 /// <summary>
 /// Codificaciones, en la tabla codificaciones.
 /// </summary>
-public class RepositorioDeCodificaciones : IRepositorioDeCodificaicones
+public class RepositorioDeCodificaciones : IRepositorioDeCodificaciones
 {
     private readonly NpgsqlDataSource m_fuente;
 

@@ -31,7 +31,7 @@ public class RepositorioDeTipos : IRepositorioDeTipos
         return m_fuente.DameLista<TipoTrabajo>("tipos_trabajo", null, p_condicion, p_orden, p_pagina ?? 1, p_elementos ?? int.MaxValue);
     }
 
-    public TipoTurno DameTipoTurno(string p_gptunotip_cod) => m_fuente.Dame<TipoTurno>("tipos_turno", new { cod = p_gptunotip_cod })!;
+    public TipoTurno DameTipoTurno(string p_gpturnotip_cod) => m_fuente.Dame<TipoTurno>("tipos_turno", new { cod = p_gpturnotip_cod })!;
 
     public IEnumerable<TipoTurno> DameListaTiposTurno(Condicion p_condicion, Ordenacion p_orden, int? p_pagina, int? p_elementos)
     {

@@ -8,9 +8,9 @@ namespace Dalrazo.Api.Integraciones.CasosDeUso.Codificaciones;
 /// </summary>
 public class CodificacionDameFicha : ICodificacionDameFicha
 {
-    private readonly IRepositorioDeCodificaicones m_repositorio;
+    private readonly IRepositorioDeCodificaciones m_repositorio;
 
-    public CodificacionDameFicha(IRepositorioDeCodificaicones p_repositorio)
+    public CodificacionDameFicha(IRepositorioDeCodificaciones p_repositorio)
     {
         m_repositorio = p_repositorio;
     }

@@ -9,9 +9,9 @@ namespace Dalrazo.Api.Integraciones.CasosDeUso.Codificaciones;
 /// </summary>
 public class CodificacionesDameLista : ICodificacionesDameLista
 {
-    private readonly IRepositorioDeCodificaicones m_repositorio;
+    private readonly IRepositorioDeCodificaciones m_repositorio;
 
-    public CodificacionesDameLista(IRepositorioDeCodificaicones p_repositorio)
+    public CodificacionesDameLista(IRepositorioDeCodificaciones p_repositorio)
     {
         m_repositorio = p_repositorio;
     }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 
-public interface IRepositorioDeCodificaicones
+public interface IRepositorioDeCodificaciones
 {
     public record Codificaciones(
         string Cod,

@@ -10,7 +10,7 @@ namespace Dalrazo.Api.Integraciones.Abstracciones.Repositorios
         TipoTrabajo DameTipoTrabajo(string p_gptrabtip_cod);
         IEnumerable<TipoTrabajo> DameListaTiposTrabajo(Condicion p_condicion, Ordenacion p_orden, int? p_pagina, int? p_elementos);
 
-        TipoTurno DameTipoTurno(string p_gptunotip_cod);
+        TipoTurno DameTipoTurno(string p_gpturnotip_cod);
         IEnumerable<TipoTurno> DameListaTiposTurno(Condicion p_condicion, Ordenacion p_orden, int? p_pagina, int? p_elementos);
 
         public record TipoHora(string Cod, string Descrip, string Gptrabtip_cod);

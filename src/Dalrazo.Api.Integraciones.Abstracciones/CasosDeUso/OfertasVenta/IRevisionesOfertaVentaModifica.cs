@@ -20,7 +20,7 @@ public interface IRevisionesOfertaVentaModifica
     );
 
     /// <summary>
-    /// Ficha de una el revisión de una oferta de venta.
+    /// Ficha de una revisión de una oferta de venta.
     /// </summary>
     public class RevisionOfertaVenta
     {

@@ -3,11 +3,10 @@ using System;
 namespace Dalrazo.Api.Integraciones.Abstracciones.CasosDeUso.Articulos
 {
 
-
     /// <summary>
     /// CodificacionesAlternativas
     /// </summary>
-    public interface ICoficacionDameFicha {
+    public interface ICodificacionAltDameFicha {
 
         /// <summary>
         /// Recupera la Codificacion de un articulo.
@@ -31,9 +30,9 @@ namespace Dalrazo.Api.Integraciones.Abstracciones.CasosDeUso.Articulos
         /// </summary>
         public class CodiAlternativa {
 
+
             [Obsolete( "Utiliza el construtor con argumentos." )]
             public CodiAlternativa() { }
-
             public CodiAlternativa( string p_gacodtip_cod, string p_cod, string p_gaunitip_pr ) {
 
                 Gacodtip_cod = p_gacodtip_cod;

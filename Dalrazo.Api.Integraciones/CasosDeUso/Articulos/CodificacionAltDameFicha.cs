@@ -4,21 +4,21 @@ using Dalrazo.Api.Integraciones.Abstracciones.Repositorios;
 namespace Dalrazo.Api.Integraciones.CasosDeUso.Articulos;
 
 /// <summary>
-/// Ficha de una codificación de un artículo.
+/// Ficha de una codificación alternativa de un artículo.
 /// </summary>
-public class CoficacionDameFicha : ICoficacionDameFicha
+public class CodificacionAltDameFicha : ICodificacionAltDameFicha
 {
     private readonly IRepositorioDeArticulos m_repositorio;
 
-    public CoficacionDameFicha(IRepositorioDeArticulos p_repositorio)
+    public CodificacionAltDameFicha(IRepositorioDeArticulos p_repositorio)
     {
         m_repositorio = p_repositorio;
     }
 
-    public ICoficacionDameFicha.CodiAlternativa Ejecuta(string p_empgrupo_cod, string p_gaart_cod, string p_gacodtip_cod)
+    public ICodificacionAltDameFicha.CodiAlternativa Ejecuta(string p_empgrupo_cod, string p_gaart_cod, string p_gacodtip_cod)
     {
         var l_registro = m_repositorio.DameFichaCodificacion(p_empgrupo_cod, p_gaart_cod, p_gacodtip_cod)
                          ?? throw new NoEncontradoException($"El artículo '{p_gaart_cod}' no tiene la codificación '{p_gacodtip_cod}'.");
-        return new ICoficacionDameFicha.CodiAlternativa(l_registro.gacodtip_cod, l_registro.cod, l_registro.gaunitip_pr);
+        return new ICodificacionAltDameFicha.CodiAlternativa(l_registro.gacodtip_cod, l_registro.cod, l_registro.gaunitip_pr);
     }
 }

@@ -3,10 +3,11 @@ using System;
 namespace Dalrazo.Api.Integraciones.Abstracciones.CasosDeUso.Articulos
 {
 
+
     /// <summary>
     /// CodificacionesAlternativas
     /// </summary>
-    public interface ICoficacionAltDameFicha {
+    public interface ICodificacionDameFicha {
 
         /// <summary>
         /// Recupera la Codificacion de un articulo.
@@ -30,9 +31,9 @@ namespace Dalrazo.Api.Integraciones.Abstracciones.CasosDeUso.Articulos
         /// </summary>
         public class CodiAlternativa {
 
-
             [Obsolete( "Utiliza el construtor con argumentos." )]
             public CodiAlternativa() { }
+
             public CodiAlternativa( string p_gacodtip_cod, string p_cod, string p_gaunitip_pr ) {
 
                 Gacodtip_cod = p_gacodtip_cod;
