@@ -15,7 +15,7 @@ public class OfertasCompraController : ControllerBase
     [HttpGet]
     public IOfertasCompraDameLista.OfertaCompra[] DameLista(IOfertasCompraDameLista p_caso, string p_empgrupo_cod, string p_emp_cod,
         Condicion? filtros, Ordenacion? orden, int? pagina, int? elementos)
-        => p_caso.Ejecuta(p_empgrupo_cod, p_emp_cod, filtros!, orden!, pagina, elementos);
+        => p_caso.Ejecuta(p_empgrupo_cod, p_emp_cod, filtros, orden, pagina, elementos);
 
     [HttpGet("{p_ggofetip_cod}/{p_n_ofe}")]
     public IOfertasCompraDameFicha.OfertaCompra DameFicha(IOfertasCompraDameFicha p_caso, string p_empgrupo_cod, string p_emp_cod, string p_ggofetip_cod, int p_n_ofe)

@@ -153,13 +153,13 @@ public class RepositorioDePedidosVenta : IRepositorioDePedidosVenta
                 n_albaran = p_n_albaran, f_albaran = p_f_albaran, su_ref_alb = p_su_ref_alb
             }, l_transaccion);
         var l_albaran = new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggalbtip_cod = p_ggalbtip_cod, n_albaran = l_n_albaran };
-        var l_n_lin = 0;
+        var l_n_lin_alb = 0;
         foreach (var l_linea in p_lineas)
         {
             var l_valores = new
             {
                 empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggpedtip_cod = p_ggpedtip_cod, n_pedido = p_n_pedido, ggalbtip_cod = p_ggalbtip_cod,
-                n_albaran = l_n_albaran, n_lin_alb = (++l_n_lin).ToString(), n_lin = l_linea.N_lin, gaalmnom_cod = l_linea.Gaalmnom_cod,
+                n_albaran = l_n_albaran, n_lin_alb = (++l_n_lin_alb).ToString(), n_lin = l_linea.N_lin, gaalmnom_cod = l_linea.Gaalmnom_cod,
                 c_uni1 = l_linea.C_uni1, gaunitip_uni1 = l_linea.Gaunitip_uni1, c_uni2 = l_linea.C_uni2 ?? 0, gaunitip_uni2 = l_linea.Gaunitip_uni2
             };
             l_conexion.Execute(
